@@ -143,7 +143,7 @@ namespace AlroVex.NetworkLibrary
                 }
                 // Entries are packed back to back, so each one is read at the next multiple of the
                 // marshalled structure size.
-                int offset = (int)buffer;
+                long offset = (long)buffer;
                 for (int i = 0; i < count; ++i)
                 {
                     NETRESOURCE rsr =
