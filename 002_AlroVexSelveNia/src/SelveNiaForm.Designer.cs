@@ -584,6 +584,10 @@ namespace AlroVex.SelveNia
 
         void OnNetItemStateChanged(object sender, NetworkTesterEventArgs e)
         {
+            NetworkItem item = (NetworkItem)sender;
+            MonitorLogDatabase db = new MonitorLogDatabase();
+            db.AddEntry(new MonitorLogEntry(DateTime.Now, item.GetStateName(), item.Name, item.Address, e.TesterName, e.Description));
+            db.CloseConnection();
             this.Invoke(invoker, new object[] { (NetworkItem)sender });
         }
         

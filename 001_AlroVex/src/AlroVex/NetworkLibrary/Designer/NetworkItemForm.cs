@@ -1,7 +1,6 @@
 namespace AlroVex.NetworkLibrary.Designer
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -12,7 +11,6 @@ namespace AlroVex.NetworkLibrary.Designer
     {
         NetworkItem item;
 
-        private IContainer components;
         private Label nameLabel;
         private TextBox nameTextBox;
         private Label kindLabel;
@@ -73,18 +71,8 @@ namespace AlroVex.NetworkLibrary.Designer
             DialogResult = DialogResult.OK;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.components = new Container();
             this.nameLabel = new Label();
             this.nameTextBox = new TextBox();
             this.kindLabel = new Label();

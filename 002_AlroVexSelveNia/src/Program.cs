@@ -1,0 +1,15 @@
+namespace AlroVex.SelveNia
+{
+    using System;
+    using System.Windows.Forms;
+
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new SelveNiaForm());
+        }
+    }
+}
