@@ -31,6 +31,52 @@ namespace AlroVex.Tests
         }
 
         [Fact]
+        public void EditingTheSelectedItemRefusesAnEmptyName()
+        {
+            MainWindow window = new MainWindow();
+            window.OpenRecent(MainWindow.ProjectFile("pc", "127.0.0.1", "printer", "127.0.0.2"));
+            ListView list = window.Get<ListView>("netItemsListView");
+            list.Items[1].Selected = true;
+            int messages = 0;
+
+            window.WithDialogs("OnFormEditNetItemMenuItemClicked", dialog =>
+            {
+                dialog.Controls.Find("nameTextBox", true)[0].Text = " ";
+                ((Button)dialog.Controls.Find("okButton", true)[0]).PerformClick();
+            }, messageBox =>
+            {
+                messages++;
+                messageBox.Close();
+            }, dialog =>
+            {
+                dialog.Controls.Find("nameTextBox", true)[0].Text = "laser";
+                ((Button)dialog.Controls.Find("okButton", true)[0]).PerformClick();
+            });
+
+            Assert.Equal(1, messages);
+            Assert.Equal("laser", list.Items[1].Text);
+            Assert.Equal("laser", window.Data.NetItems[1].Name);
+            Assert.True(window.Data.Modified);
+        }
+
+        [Fact]
+        public void StartMonitorChecksTheItemsAndTheStatusBarSaysSo()
+        {
+            MainWindow window = new MainWindow();
+            window.OpenRecent(MainWindow.ProjectFile("pc", "host.invalid"));
+            ToolStripStatusLabel status = window.Get<ToolStripStatusLabel>("monitorStatusToolStripStatusLabel");
+
+            window.Call("OnFormStartMonitorMenuItemClick", null, EventArgs.Empty);
+            Assert.Equal("Monitor enabled", status.Text);
+            ListViewItem row = window.Get<ListView>("netItemsListView").Items[0];
+            Ui.Pump(() => row.SubItems[2].Text == "Not available");
+            window.Call("OnFormStopMonitorMenuItemClick", null, EventArgs.Empty);
+
+            Assert.Equal("Not available", row.SubItems[2].Text);
+            Assert.Equal("Monitor disabled", status.Text);
+        }
+
+        [Fact]
         public void OpeningAProjectShowsItsItemsAndPutsItIntoRecent()
         {
             MainWindow window = new MainWindow();
@@ -120,7 +166,7 @@ namespace AlroVex.Tests
             string file = MainWindow.ProjectFile("pc", "127.0.0.1");
             window.OpenRecent(file);
             window.Form.Size = new System.Drawing.Size(640, 480);
-            window.Get<ListView>("netItemsListView").View = View.List;
+            window.Call("OnFormListViewStyleMenuItemClick", window.Get<ToolStripMenuItem>("asListToolStripMenuItem"), EventArgs.Empty);
             window.Get<ProgramProperties>("properties").SmtpServer.SmtpHost = "mail.example.com";
 
             window.Form.Close();
