@@ -36,6 +36,13 @@ namespace AlroVex.SelveNia
 
         void OnOkButtonClick(object sender, EventArgs args)
         {
+            if (hostTextBox.Text.Trim().Length == 0)
+            {
+                MessageBox.Show("The SMTP server must not be empty", "Error",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             int port;
             if (!int.TryParse(portTextBox.Text, out port))
             {

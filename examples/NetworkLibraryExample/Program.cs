@@ -35,7 +35,7 @@ namespace NetworkLibraryExample
             };
 
             neighborhood.AddressFounded += (sender, e) =>
-                Console.WriteLine("resource " + e.Item.RemoteName + " (" + e.Item.Comment + ")");
+                Console.WriteLine("resource " + e.Item.RemoteName + " (" + e.Item.Comment + ") " + e.Item.ResourseType);
             neighborhood.ScanningHasFinished += (sender, e) =>
             {
                 Console.WriteLine("FoundedList: " + string.Join(", ", neighborhood.FoundedList.ConvertAll(item => item.RemoteName)));

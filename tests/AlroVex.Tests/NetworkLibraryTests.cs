@@ -62,13 +62,13 @@ namespace AlroVex.Tests
             NetworkNeighborhood neighborhood = new NetworkNeighborhood(form);
             List<string> reported = new List<string>();
             bool finished = false;
-            neighborhood.AddressFounded += (sender, e) => reported.Add(e.Item.RemoteName + "=" + e.Item.Comment);
+            neighborhood.AddressFounded += (sender, e) => reported.Add(e.Item.RemoteName + "=" + e.Item.Comment + " " + e.Item.ResourseType);
             neighborhood.ScanningHasFinished += (sender, e) => finished = true;
 
             neighborhood.UpdateNetworkItems();
             Ui.Pump(() => finished);
 
-            Assert.Equal(new[] { "alpha=127.0.0.1", "beta=10.0.0.2", "gamma=10.0.0.2" }, reported);
+            Assert.Equal(new[] { "alpha=127.0.0.1 Server", "beta=10.0.0.2 Server", "gamma=10.0.0.2 Server" }, reported);
             Assert.Equal(3, neighborhood.FoundedList.Count);
         }
     }

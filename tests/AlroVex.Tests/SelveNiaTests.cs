@@ -137,23 +137,29 @@ namespace AlroVex.Tests
             MainWindow window = new MainWindow();
             int messages = 0;
 
+            Action<Form> messageBoxAnswer = messageBox =>
+            {
+                messages++;
+                messageBox.Close();
+            };
+
             window.WithDialogs("OnToolsMenuItemClicked", dialog =>
+            {
+                dialog.Controls.Find("hostTextBox", true)[0].Text = "  ";
+                ((Button)dialog.Controls.Find("okButton", true)[0]).PerformClick();
+            }, messageBoxAnswer, dialog =>
             {
                 dialog.Controls.Find("hostTextBox", true)[0].Text = "smtp.example.com";
                 dialog.Controls.Find("portTextBox", true)[0].Text = "two";
                 dialog.Controls.Find("usernameTextBox", true)[0].Text = "monitor";
                 ((Button)dialog.Controls.Find("okButton", true)[0]).PerformClick();
-            }, messageBox =>
-            {
-                messages++;
-                messageBox.Close();
-            }, dialog =>
+            }, messageBoxAnswer, dialog =>
             {
                 dialog.Controls.Find("portTextBox", true)[0].Text = "2525";
                 ((Button)dialog.Controls.Find("okButton", true)[0]).PerformClick();
             });
 
-            Assert.Equal(1, messages);
+            Assert.Equal(2, messages);
             Assert.Equal("smtp.example.com", NetworkHelper.DefaultSmtpClient.Host);
             Assert.Equal(2525, NetworkHelper.DefaultSmtpClient.Port);
             Assert.Equal("monitor", ((NetworkCredential)NetworkHelper.DefaultSmtpClient.Credentials).UserName);

@@ -161,7 +161,7 @@ namespace AlroVex.NetworkLibrary
                     item.Provider = rsr.Provider;
                     // Drops the first two characters, the leading backslash pair of a UNC name.
                     item.RemoteName = rsr.RemoteName.Substring(2);
-                    item.ResourseType = (ResourseTypeEnum)rsr.RType;
+                    item.ResourseType = (ResourseTypeEnum)rsr.Display;
                     _items.Add(item);
                     offset += structSize;
                     if (_addressFounded != null && !Aborted)
