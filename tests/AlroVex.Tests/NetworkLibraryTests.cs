@@ -43,6 +43,27 @@ namespace AlroVex.Tests
             Assert.True(pinger.Aborted);
             Assert.Equal(1, tested);
             Assert.False(finished);
+
+            // Aborted and started again while the first scan waits: only the new scan goes on.
+            RangePinger again = new RangePinger(form, IPAddress.Parse("127.0.0.1"), IPAddress.Parse("127.0.0.4"));
+            List<string> addresses = new List<string>();
+            int finishes = 0;
+            again.TestingAddress += (sender, e) =>
+            {
+                addresses.Add(e.Address.ToString());
+                if (addresses.Count == 1)
+                {
+                    again.Abort();
+                    again.StartScanning();
+                }
+            };
+            again.ScanningHasFinished += (sender, e) => finishes++;
+
+            again.StartScanning();
+            Ui.Pump(() => finishes > 0);
+
+            Assert.Equal(new[] { "127.0.0.1", "127.0.0.1", "127.0.0.2", "127.0.0.3" }, addresses);
+            Assert.Equal(3, again.FoundedAddresses.Count);
         }
 
         [Fact]
@@ -69,6 +90,24 @@ namespace AlroVex.Tests
             Ui.Pump(() => finished);
 
             Assert.Equal(new[] { "alpha=127.0.0.1 Server", "beta=10.0.0.2 Server", "gamma=10.0.0.2 Server" }, reported);
+            Assert.Equal(3, neighborhood.FoundedList.Count);
+
+            // Aborted at the first host and updated again at once: the old enumeration stops.
+            reported.Clear();
+            finished = false;
+            neighborhood.AddressFounded += (sender, e) =>
+            {
+                if (reported.Count == 1)
+                {
+                    neighborhood.Abort();
+                    neighborhood.UpdateNetworkItems();
+                }
+            };
+
+            neighborhood.UpdateNetworkItems();
+            Ui.Pump(() => finished);
+
+            Assert.Equal(4, reported.Count);
             Assert.Equal(3, neighborhood.FoundedList.Count);
         }
     }

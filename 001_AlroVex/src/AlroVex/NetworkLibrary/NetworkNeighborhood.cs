@@ -30,6 +30,7 @@ namespace AlroVex.NetworkLibrary
             new List<NetworkNeighborhoodItem>();
         private Form _form;
         bool _aborted;
+        Thread _thread;
         private NetworkNeighborhoodItemDeligate _addressFounded;
         private EventHandler _scanningHasFinished;
 
@@ -41,6 +42,14 @@ namespace AlroVex.NetworkLibrary
         public bool Aborted
         {
             get { return _aborted; }
+        }
+
+        /// <summary>
+        /// True on a scanning thread whose scan was aborted, or that a newer scan has replaced.
+        /// </summary>
+        bool Stopped
+        {
+            get { return _aborted || _thread != Thread.CurrentThread; }
         }
 
         public List<NetworkNeighborhoodItem> FoundedList
@@ -84,10 +93,12 @@ namespace AlroVex.NetworkLibrary
         public void UpdateNetworkItems()
         {
             // Clears previous results before the worker starts, because the same list is exposed
-            // through FoundedList.
+            // through FoundedList; a previous worker still running sees that it is no longer the
+            // current one and stops.
             _aborted = false;
             _items.Clear();
             Thread thread = new Thread(new ThreadStart(ThreadFunc));
+            _thread = thread;
             thread.IsBackground = true;
             thread.Start();
         }
@@ -108,7 +119,7 @@ namespace AlroVex.NetworkLibrary
             // leaves its scanning state.
             if (result != 0)
             {
-                if(_scanningHasFinished != null && !Aborted)
+                if(_scanningHasFinished != null && !Stopped)
                     _form.Invoke(_scanningHasFinished, this, new EventArgs());
                 return;
             }
@@ -120,7 +131,8 @@ namespace AlroVex.NetworkLibrary
             Type rsrcType = typeof(NETRESOURCE);
             int structSize = Marshal.SizeOf(rsrcType);
 
-            while (true)
+            // Abort ends the enumeration; it falls through to the shared cleanup below.
+            while (!Stopped)
             {
                 // A count of -1 asks for as many entries as fit. The size is reset each pass
                 // because the call overwrites it.
@@ -137,14 +149,14 @@ namespace AlroVex.NetworkLibrary
                 {
                     Marshal.FreeHGlobal(buffer);
                     MprDll.WNetCloseEnum(handle);
-                    if (_scanningHasFinished != null && !Aborted)
+                    if (_scanningHasFinished != null && !Stopped)
                         _form.Invoke(_scanningHasFinished, this, new EventArgs());
                     return;
                 }
                 // Entries are packed back to back, so each one is read at the next multiple of the
                 // marshalled structure size.
                 long offset = (long)buffer;
-                for (int i = 0; i < count; ++i)
+                for (int i = 0; i < count && !Stopped; ++i)
                 {
                     NETRESOURCE rsr =
                         (NETRESOURCE)Marshal.PtrToStructure((IntPtr)offset, rsrcType);
@@ -164,7 +176,7 @@ namespace AlroVex.NetworkLibrary
                     item.ResourseType = (ResourseTypeEnum)rsr.Display;
                     _items.Add(item);
                     offset += structSize;
-                    if (_addressFounded != null && !Aborted)
+                    if (_addressFounded != null && !Stopped)
                         _form.Invoke(_addressFounded, this, new NetworkNeighborhoodEventArgs(item));
 
 
@@ -172,7 +184,7 @@ namespace AlroVex.NetworkLibrary
             }
             Marshal.FreeHGlobal(buffer);
             result = MprDll.WNetCloseEnum(handle);
-            if (_scanningHasFinished != null && !Aborted)
+            if (_scanningHasFinished != null && !Stopped)
                 _form.Invoke(_scanningHasFinished, this, new EventArgs());
         }
     }

@@ -13,6 +13,7 @@ namespace AlroVex.NetworkLibrary
         private TestingAdressDeligate _delegate;
         private Form _form;
         bool _aborted;
+        Thread _thread;
         private TestingAdressDeligate _testingAddress;
         private TestingAdressDeligate _addressFounded;
         private EventHandler _scanningHasFinished;
@@ -57,6 +58,14 @@ namespace AlroVex.NetworkLibrary
         {
             get { return _aborted; }
         } 
+
+        /// <summary>
+        /// True on a scanning thread whose scan was aborted, or that a newer scan has replaced.
+        /// </summary>
+        bool Stopped
+        {
+            get { return _aborted || _thread != Thread.CurrentThread; }
+        }
 
         /// <summary>
         /// Возвращает результат сканирования диапазона <see cref="System.Net.IPAddress"/>.
@@ -124,10 +133,12 @@ namespace AlroVex.NetworkLibrary
         public void StartScanning()
         {
             // Resets state before the new thread starts, so results and the abort flag from a
-            // previous run do not leak into this one.
+            // previous run do not leak into this one; a previous thread still running sees that it
+            // is no longer the current one and stops.
             _aborted = false;
             _foundedAddreseses.Clear();
             Thread thread = new Thread(new ThreadStart(ThreadFunc));
+            _thread = thread;
             thread.IsBackground = true;
             thread.Start();
         }
@@ -143,11 +154,11 @@ namespace AlroVex.NetworkLibrary
             Ping ping = new Ping();
             // FinishAddress is exclusive: the loop stops on reaching it without pinging it. If the
             // finish address is never reached by increments, the loop only ends on Abort.
-            while ((!currentAddress.Equals(FinishAddress)) && !Aborted)
+            while ((!currentAddress.Equals(FinishAddress)) && !Stopped)
             {
                 // Invoke runs the handler on the form's thread and blocks until it returns.
-                // Aborted is checked again so no progress is reported after Abort.
-                if (_testingAddress != null && !Aborted)
+                // Stopped is checked again so no progress is reported after Abort.
+                if (_testingAddress != null && !Stopped)
                     _form.Invoke(_testingAddress, this, new AddressPingEventArgs(currentAddress));
                 
                 IPAddress addr = currentAddress;
@@ -155,7 +166,8 @@ namespace AlroVex.NetworkLibrary
                 // Waits up to 2000 ms per address, so a range of 254 silent hosts takes about 8.5
                 // minutes.
                 PingReply reply = ping.Send(addr, 2000);
-                if (reply.Status == IPStatus.Success)
+                // A scan started during the ping owns the list now.
+                if (reply.Status == IPStatus.Success && _thread == Thread.CurrentThread)
                 {
                     _foundedAddreseses.Add(addr);
                     // This event is raised on the scanning thread, not marshalled through the
@@ -165,9 +177,10 @@ namespace AlroVex.NetworkLibrary
                 }
                 currentAddress = IncAddress(currentAddress);
             }
+            ping.Dispose();
             // No completion event is raised after Abort, so callers must not wait on it to detect
             // an aborted scan.
-            if (_scanningHasFinished != null && !Aborted)
+            if (_scanningHasFinished != null && !Stopped)
                 _form.Invoke(_scanningHasFinished, this, new EventArgs());
         }
 
