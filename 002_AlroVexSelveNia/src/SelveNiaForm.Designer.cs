@@ -11,6 +11,8 @@ namespace AlroVex.SelveNia
     using System.Net;
     using System.Resources;
     using System.Collections;
+    using System.Security.Cryptography;
+    using System.Text;
     using NetworkLibrary.Designer;
     using NetworkLibrary.Designer.Common;
     using SelveNia.Properties;
@@ -302,12 +304,16 @@ namespace AlroVex.SelveNia
         void OnShowButtonClick(object sender, EventArgs args)
         {
             MonitorLogDatabase db = new MonitorLogDatabase();
-
-            logData.Clear();
-            logData = db.SelectDimension(dateTimePicker1.Value, dateTimePicker2.Value);
-            logListView.VirtualListSize = logData.Count;
-
-            db.CloseConnection();
+            try
+            {
+                logData.Clear();
+                logData = db.SelectDimension(dateTimePicker1.Value, dateTimePicker2.Value);
+                logListView.VirtualListSize = logData.Count;
+            }
+            finally
+            {
+                db.CloseConnection();
+            }
         }
 
         void OnRetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs args)
@@ -326,7 +332,7 @@ namespace AlroVex.SelveNia
 
         void LoadSettings()
         {
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("AlroVex").CreateSubKey("CarefulObserver");
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\AlroVex\\CarefulObserver");
 
             Width = (int) key.GetValue("width", 600);
             Height = (int) key.GetValue("height", 400);
@@ -342,13 +348,17 @@ namespace AlroVex.SelveNia
 
             netItemsListView.View = (View) key.GetValue("View", View.SmallIcon);
 
-            key = Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("AlroVex").
-                                CreateSubKey("CarefulObserver").CreateSubKey("Smtp");
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("Software\\AlroVex\\CarefulObserver\\Smtp");
 
             properties.SmtpServer.SmtpHost = (string) key.GetValue("SmtpHost", "Your SMTP Server Address");
             properties.SmtpServer.SmtpPort = (int) key.GetValue("SmtpPort", 25);
             properties.SmtpServer.SmtpUsername = (string)key.GetValue("SmtpUsername", "");
-            properties.SmtpServer.SmtpPassword = (string)key.GetValue("SmtpPassword", "");
+            // The password is kept encrypted for the current user; one saved as text still reads.
+            object password = key.GetValue("SmtpPassword", "");
+            properties.SmtpServer.SmtpPassword = password is byte[] ? Encoding.UTF8.GetString(
+                ProtectedData.Unprotect((byte[])password, null, DataProtectionScope.CurrentUser)) : (string)password;
+            key.Close();
 
             SetProgramProperties();
         }
@@ -373,7 +383,7 @@ namespace AlroVex.SelveNia
 
         void SaveSettings()
         {
-            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("AlroVex").CreateSubKey("CarefulObserver");
+            RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\AlroVex\\CarefulObserver");
 
             key.SetValue("WinState", (int)WindowState);
 
@@ -397,13 +407,15 @@ namespace AlroVex.SelveNia
 
             key.SetValue("View", (int)netItemsListView.View);
 
-            key = Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("AlroVex").
-                    CreateSubKey("CarefulObserver").CreateSubKey("Smtp");
+            key.Close();
+            key = Registry.CurrentUser.CreateSubKey("Software\\AlroVex\\CarefulObserver\\Smtp");
 
             key.SetValue("SmtpHost", properties.SmtpServer.SmtpHost);
             key.SetValue("SmtpPort", properties.SmtpServer.SmtpPort);
             key.SetValue("SmtpUsername", properties.SmtpServer.SmtpUsername);
-            key.SetValue("SmtpPassword", properties.SmtpServer.SmtpPassword);
+            key.SetValue("SmtpPassword", ProtectedData.Protect(Encoding.UTF8.GetBytes(properties.SmtpServer.SmtpPassword),
+                null, DataProtectionScope.CurrentUser));
+            key.Close();
         }
 
         void AddRecentItem(string filename)
@@ -531,6 +543,7 @@ namespace AlroVex.SelveNia
         void UpdateNetItemsList()
         {
             netItemsListView.Items.Clear();
+            netItemsListView.Groups.Clear();
 
             netItemsListView.BeginUpdate();
             foreach (NetworkItem item in data.NetItems)
@@ -586,8 +599,14 @@ namespace AlroVex.SelveNia
         {
             NetworkItem item = (NetworkItem)sender;
             MonitorLogDatabase db = new MonitorLogDatabase();
-            db.AddEntry(new MonitorLogEntry(DateTime.Now, item.GetStateName(), item.Name, item.Address, e.TesterName, e.Description));
-            db.CloseConnection();
+            try
+            {
+                db.AddEntry(new MonitorLogEntry(DateTime.Now, item.GetStateName(), item.Name, item.Address, e.TesterName, e.Description));
+            }
+            finally
+            {
+                db.CloseConnection();
+            }
             this.Invoke(invoker, new object[] { (NetworkItem)sender });
         }
         

@@ -174,6 +174,7 @@ namespace AlroVex.Tests
             window.Form.Size = new System.Drawing.Size(640, 480);
             window.Call("OnFormListViewStyleMenuItemClick", window.Get<ToolStripMenuItem>("asListToolStripMenuItem"), EventArgs.Empty);
             window.Get<ProgramProperties>("properties").SmtpServer.SmtpHost = "mail.example.com";
+            window.Get<ProgramProperties>("properties").SmtpServer.SmtpPassword = "secret";
 
             window.Form.Close();
             MainWindow next = new MainWindow();
@@ -182,6 +183,9 @@ namespace AlroVex.Tests
             Assert.Equal(View.List, next.Get<ListView>("netItemsListView").View);
             Assert.Contains(file, next.RecentFiles());
             Assert.Equal("mail.example.com", NetworkHelper.DefaultSmtpClient.Host);
+            Assert.Equal("secret", next.Get<ProgramProperties>("properties").SmtpServer.SmtpPassword);
+            RegistryKey smtp = Registry.CurrentUser.CreateSubKey("Software").CreateSubKey("AlroVex").CreateSubKey("CarefulObserver").CreateSubKey("Smtp");
+            Assert.NotEqual<object>("secret", smtp.GetValue("SmtpPassword"));
         }
 
         [Fact]
