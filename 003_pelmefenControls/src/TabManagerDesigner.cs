@@ -23,7 +23,7 @@ class TabManagerDesigner : ParentControlDesigner {
    protected override void WndProc(ref Message msg) {
       // Header clicks are checked only while the tab container itself is the primary selection,
       // and the message still reaches the base designer afterwards.
-      if (msg.Msg == WM_LBUTTONDOWN && SelectionService.PrimarySelection is PageManager primarySelection) {
+      if (msg.Msg == WM_LBUTTONDOWN && SelectionService.PrimarySelection is PageManager primarySelection && primarySelection == Control) {
          // The low word holds x and the high word y; the casts to short keep negative coordinates,
          // so 0xFFFF becomes -1 rather than 65535.
          int x = (short)((int)msg.LParam & 0xFFFF);
