@@ -140,7 +140,7 @@ namespace AlroVex.NetworkLibrary
                 bufferSize = 16384;
                 result = MprDll.WNetEnumResource(handle, ref count, buffer, ref bufferSize);
                 // The normal end of enumeration. It falls through to the shared cleanup below.
-                if (result == Win32.Win32Consts.ERROR_NO_MORE_ITEMS)
+                if (result == Win32Consts.ERROR_NO_MORE_ITEMS)
                     break;
 
                 // Any other error, or an empty batch, frees the buffer and closes the handle

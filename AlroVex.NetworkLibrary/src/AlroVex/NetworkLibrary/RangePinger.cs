@@ -18,7 +18,7 @@ namespace AlroVex.NetworkLibrary
         private TestingAdressDeligate _addressFounded;
         private EventHandler _scanningHasFinished;
 
-        private List<IPAddress> _foundedAddreseses = new List<IPAddress>();
+        private List<IPAddress> _foundedAddresses = new List<IPAddress>();
         public RangePinger(Form form)
         {
             _aborted = false;
@@ -72,7 +72,7 @@ namespace AlroVex.NetworkLibrary
         /// </summary>
         public List<IPAddress> FoundedAddresses
         {
-            get { return _foundedAddreseses; }
+            get { return _foundedAddresses; }
         } 
 
         public event TestingAdressDeligate TestingAddress
@@ -136,7 +136,7 @@ namespace AlroVex.NetworkLibrary
             // previous run do not leak into this one; a previous thread still running sees that it
             // is no longer the current one and stops.
             _aborted = false;
-            _foundedAddreseses.Clear();
+            _foundedAddresses.Clear();
             Thread thread = new Thread(new ThreadStart(ThreadFunc));
             _thread = thread;
             thread.IsBackground = true;
@@ -145,7 +145,7 @@ namespace AlroVex.NetworkLibrary
 
         void AfterAdding(object sender, AddressPingEventArgs address)
         {
-            ((RangePinger)sender)._foundedAddreseses.Add(address.Address);
+            ((RangePinger)sender)._foundedAddresses.Add(address.Address);
         }
 
         void ThreadFunc()
@@ -161,15 +161,13 @@ namespace AlroVex.NetworkLibrary
                 if (_testingAddress != null && !Stopped)
                     _form.Invoke(_testingAddress, this, new AddressPingEventArgs(currentAddress));
                 
-                IPAddress addr = currentAddress;
-                
                 // Waits up to 2000 ms per address, so a range of 254 silent hosts takes about 8.5
                 // minutes.
-                PingReply reply = ping.Send(addr, 2000);
+                PingReply reply = ping.Send(currentAddress, 2000);
                 // A scan started during the ping owns the list now.
                 if (reply.Status == IPStatus.Success && _thread == Thread.CurrentThread)
                 {
-                    _foundedAddreseses.Add(addr);
+                    _foundedAddresses.Add(currentAddress);
                     // This event is raised on the scanning thread, not marshalled through the
                     // form, so handlers must not touch controls directly.
                     if (_addressFounded != null)
