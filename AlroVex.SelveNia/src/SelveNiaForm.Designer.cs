@@ -135,7 +135,7 @@ namespace AlroVex.SelveNia
 
         void OnFormHomePageMenuItemClick(object sender, EventArgs args)
         {
-            System.Diagnostics.Process.Start("http://www.product-home.example");
+            Process.Start("http://www.product-home.example");
         }
 
         void OnFormExitMenuItemClick(object sender, EventArgs args)
@@ -180,7 +180,7 @@ namespace AlroVex.SelveNia
 
             NetworkItemForm f = new NetworkItemForm(item, data);
 
-            if (((Form)f).ShowDialog() != DialogResult.OK)
+            if (f.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -202,7 +202,7 @@ namespace AlroVex.SelveNia
 
             NetworkItemForm f = new NetworkItemForm((NetworkItem)netItemsListView.SelectedItems[0].Tag, data);
 
-            if (((Form)f).ShowDialog() != DialogResult.OK)
+            if (f.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -268,7 +268,7 @@ namespace AlroVex.SelveNia
        
         void OnFormPurchaseMenuItemClick(object sender, EventArgs args)
         {
-            System.Diagnostics.Process.Start("https://www.regnow.com/softsell/nph-softsell.cgi?item=PRODUCT-ID-PLACEHOLDER");
+            Process.Start("https://www.regnow.com/softsell/nph-softsell.cgi?item=PRODUCT-ID-PLACEHOLDER");
         }
 
         void OnFormRegistrationMenuItemClick(object sender, EventArgs args)
@@ -607,12 +607,11 @@ namespace AlroVex.SelveNia
             {
                 db.CloseConnection();
             }
-            this.Invoke(invoker, new object[] { (NetworkItem)sender });
+            this.Invoke(invoker, new object[] { item });
         }
         
-        void UpdateNetItemData(NetworkItem sender)
+        void UpdateNetItemData(NetworkItem item)
         {
-            NetworkItem item = sender;
             foreach (ListViewItem lvItem in netItemsListView.Items)
             {
                 if (lvItem.Tag.Equals(item))
