@@ -106,9 +106,9 @@ namespace AlroVex.SelveNia
         private ColumnHeader descriptionColumnHeader;
         private Panel panel1;
         private Button showButton;
-        private DateTimePicker dateTimePicker2;
+        private DateTimePicker endDateTimePicker;
         private Label label2;
-        private DateTimePicker dateTimePicker1;
+        private DateTimePicker startDateTimePicker;
         private Label label1;
 
 
@@ -117,8 +117,8 @@ namespace AlroVex.SelveNia
             this.InitializeComponent();
             this.tabControl.SelectedIndex = 0;
 
-            dateTimePicker1.Value = DateTime.Today - new TimeSpan(2, 0, 0, 0);
-            dateTimePicker2.Value = DateTime.Today + new TimeSpan(1, 0, 0, 0);
+            startDateTimePicker.Value = DateTime.Today - new TimeSpan(2, 0, 0, 0);
+            endDateTimePicker.Value = DateTime.Today + new TimeSpan(1, 0, 0, 0);
 
             invoker = new NetItemDataChangedInvoker(UpdateNetItemData);
 
@@ -127,7 +127,7 @@ namespace AlroVex.SelveNia
             CheckLicense();
         }
 
-        void OnFormHelpButtonClick(object sender, EventArgs args)
+        void OnFormAboutMenuItemClick(object sender, EventArgs args)
         {
             AboutForm about = new AboutForm();
             about.ShowDialog();
@@ -307,7 +307,7 @@ namespace AlroVex.SelveNia
             try
             {
                 logData.Clear();
-                logData = db.SelectDimension(dateTimePicker1.Value, dateTimePicker2.Value);
+                logData = db.SelectDimension(startDateTimePicker.Value, endDateTimePicker.Value);
                 logListView.VirtualListSize = logData.Count;
             }
             finally
@@ -716,9 +716,9 @@ namespace AlroVex.SelveNia
             this.descriptionColumnHeader = new ColumnHeader();
             this.panel1 = new Panel();
             this.showButton = new Button();
-            this.dateTimePicker2 = new DateTimePicker();
+            this.endDateTimePicker = new DateTimePicker();
             this.label2 = new Label();
-            this.dateTimePicker1 = new DateTimePicker();
+            this.startDateTimePicker = new DateTimePicker();
             this.label1 = new Label();
             this.menuStrip1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
@@ -1013,7 +1013,7 @@ namespace AlroVex.SelveNia
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Size = new Size(166, 22);
             this.aboutToolStripMenuItem.Text = "About";
-            this.aboutToolStripMenuItem.Click += new EventHandler(this.OnFormHelpButtonClick);
+            this.aboutToolStripMenuItem.Click += new EventHandler(this.OnFormAboutMenuItemClick);
             // 
             // toolStrip1
             // 
@@ -1221,7 +1221,7 @@ namespace AlroVex.SelveNia
             this.netItemsImageList32.Images.SetKeyName(6, "server32.png");
             this.netItemsImageList32.Images.SetKeyName(7, "server32r.png");
             this.netItemsImageList32.Images.SetKeyName(8, "printer32.png");
-            this.netItemsImageList32.Images.SetKeyName(9, "server32r.png");
+            this.netItemsImageList32.Images.SetKeyName(9, "printer32r.png");
             // 
             // netItemsImageList
             // 
@@ -1294,7 +1294,7 @@ namespace AlroVex.SelveNia
             this.netItemsListView.FullRowSelect = true;
             this.netItemsListView.LargeImageList = this.netItemsImageList32;
             this.netItemsListView.Location = new Point(3, 3);
-            this.netItemsListView.Name = "itemsListView";
+            this.netItemsListView.Name = "netItemsListView";
             this.netItemsListView.Size = new Size(579, 227);
             this.netItemsListView.SmallImageList = this.netItemsImageList;
             this.netItemsListView.TabIndex = 3;
@@ -1388,9 +1388,9 @@ namespace AlroVex.SelveNia
             // panel1
             // 
             this.panel1.Controls.Add(this.showButton);
-            this.panel1.Controls.Add(this.dateTimePicker2);
+            this.panel1.Controls.Add(this.endDateTimePicker);
             this.panel1.Controls.Add(this.label2);
-            this.panel1.Controls.Add(this.dateTimePicker1);
+            this.panel1.Controls.Add(this.startDateTimePicker);
             this.panel1.Controls.Add(this.label1);
             this.panel1.Dock = DockStyle.Top;
             this.panel1.Location = new Point(3, 3);
@@ -1408,12 +1408,12 @@ namespace AlroVex.SelveNia
             this.showButton.UseVisualStyleBackColor = true;
             this.showButton.Click += new EventHandler(this.OnShowButtonClick);
             // 
-            // dateTimePicker2
+            // endDateTimePicker
             // 
-            this.dateTimePicker2.Location = new Point(301, 12);
-            this.dateTimePicker2.Name = "endDateTimePicker";
-            this.dateTimePicker2.Size = new Size(151, 20);
-            this.dateTimePicker2.TabIndex = 3;
+            this.endDateTimePicker.Location = new Point(301, 12);
+            this.endDateTimePicker.Name = "endDateTimePicker";
+            this.endDateTimePicker.Size = new Size(151, 20);
+            this.endDateTimePicker.TabIndex = 3;
             // 
             // label2
             // 
@@ -1424,12 +1424,12 @@ namespace AlroVex.SelveNia
             this.label2.TabIndex = 2;
             this.label2.Text = "End date";
             // 
-            // dateTimePicker1
+            // startDateTimePicker
             // 
-            this.dateTimePicker1.Location = new Point(69, 12);
-            this.dateTimePicker1.Name = "startDateTimePicker";
-            this.dateTimePicker1.Size = new Size(151, 20);
-            this.dateTimePicker1.TabIndex = 1;
+            this.startDateTimePicker.Location = new Point(69, 12);
+            this.startDateTimePicker.Name = "startDateTimePicker";
+            this.startDateTimePicker.Size = new Size(151, 20);
+            this.startDateTimePicker.TabIndex = 1;
             // 
             // label1
             // 

@@ -29,8 +29,8 @@ namespace AlroVex.Tests
             Set("logData", new List<MonitorLogEntry>());
             Call("InitializeComponent");
             Get<TabControl>("tabControl").SelectedIndex = 0;
-            Get<DateTimePicker>("dateTimePicker1").Value = DateTime.Today - new TimeSpan(2, 0, 0, 0);
-            Get<DateTimePicker>("dateTimePicker2").Value = DateTime.Today + new TimeSpan(1, 0, 0, 0);
+            Get<DateTimePicker>("startDateTimePicker").Value = DateTime.Today - new TimeSpan(2, 0, 0, 0);
+            Get<DateTimePicker>("endDateTimePicker").Value = DateTime.Today + new TimeSpan(1, 0, 0, 0);
             FieldInfo invoker = typeof(SelveNiaForm).GetField("invoker", Members);
             invoker.SetValue(Form, Delegate.CreateDelegate(invoker.FieldType, Form, "UpdateNetItemData"));
             Call("SetProjectDataDelegates");

@@ -125,8 +125,8 @@ namespace AlroVex.Tests
             Assert.Equal(new[] { "Not available", "host.invalid", "Ping", row.SubItems[3].Text },
                 new[] { entry.StatusName, entry.HostAddress, entry.TesterName, entry.StatusDescription });
 
-            window.Get<DateTimePicker>("dateTimePicker1").Value = DateTime.Today.AddDays(1);
-            window.Get<DateTimePicker>("dateTimePicker2").Value = DateTime.Today.AddDays(2);
+            window.Get<DateTimePicker>("startDateTimePicker").Value = DateTime.Today.AddDays(1);
+            window.Get<DateTimePicker>("endDateTimePicker").Value = DateTime.Today.AddDays(2);
             window.Call("OnShowButtonClick", null, EventArgs.Empty);
             Assert.DoesNotContain(window.Log(), e => e.HostName == host);
         }
